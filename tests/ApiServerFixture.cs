@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Reflection;
+using N웹사이트트래픽증가프로그램.ViewModels;
 using Xunit;
 
 namespace N웹사이트트래픽증가프로그램.Tests
@@ -23,11 +24,16 @@ namespace N웹사이트트래픽증가프로그램.Tests
         }
 
         /// <summary>
-        /// Reads a private ok flag, where it is the only thing that shows a check's result.
+        /// A private field of the sign-up form, where it is the only thing that shows a result.
         /// </summary>
-        public static bool Flag(object viewModel, string name)
+        public static FieldInfo PrivateField(string name)
         {
-            return (bool)viewModel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewModel);
+            return typeof(RegisterViewModel).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
+        public static bool Flag(RegisterViewModel form, string name)
+        {
+            return (bool)PrivateField(name).GetValue(form);
         }
     }
 

@@ -41,5 +41,54 @@ namespace N웹사이트트래픽증가프로그램.Tests
             other.IdAlreadyCheckCommand.Execute(null);
             Assert.False(Flag(other, "_IdOk"));
         }
+
+        [Fact]
+        public void SignUpWithEveryFieldCheckedEndsOnTheDonePageAndTakesTheId()
+        {
+            MainWindowModel main = new MainWindowModel();
+            RegisterViewModel form = new RegisterViewModel(main);
+            form.userId = "newuser01";
+            form.IdAlreadyCheckCommand.Execute(null);
+            form.userPwd = "abcd1234";
+            form.PwdLostFocusCommand.Execute(null);
+            form.userPwdConfirm = "abcd1234";
+            form.PwdConfirmLostFocusCommand.Execute(null);
+            form.userName = "홍길동";
+            form.NameLostFocusCommand.Execute(null);
+            form.userPhoneNum = "01012345678";
+            form.PhoneNumLostFocusCommand.Execute(null);
+            form.userEmail = "new@example.com";
+            form.EmailCertSendCommand.Execute(null);
+            Assert.Matches("^[0-9]{6}$", (string)PrivateField("_serverCertNum").GetValue(form));
+            // A right code opens a WPF success box, which can't open under Mono, so the one flag
+            // that the check would set is set here.
+            PrivateField("_EmailOk").SetValue(form, true);
+
+            form.SignOkCommand.Execute(null);
+            SignOKViewModel done = Assert.IsType<SignOKViewModel>(main.CurrentPageViewModel);
+            Assert.Equal("newuser01님", done.userId);
+            done.GotoMainCommand.Execute(null);
+            Assert.Null(main.CurrentPageViewModel);
+
+            RegisterViewModel again = new RegisterViewModel(main);
+            again.userId = "newuser01";
+            again.IdAlreadyCheckCommand.Execute(null);
+            Assert.False(Flag(again, "_IdOk"));
+        }
+
+        [Fact]
+        public void AWrongEmailCodeIsRefused()
+        {
+            RegisterViewModel form = new RegisterViewModel(new MainWindowModel());
+            form.userEmail = "wrong@example.com";
+            form.EmailCertSendCommand.Execute(null);
+            form.CertNumFocusCommand.Execute(null);
+            Assert.Equal("", form.emailConfirm);
+            form.emailConfirm = "wrong";
+            form.EmailCertCheckCommand.Execute(null);
+            Assert.Equal("인증 번호가 일치하지 않습니다.", form.emailCheckMsg);
+            Assert.Equal("Visible", form.emailCheckMsgVisible);
+            Assert.False(Flag(form, "_EmailOk"));
+        }
     }
 }

@@ -33,6 +33,14 @@ namespace N웹사이트트래픽증가프로그램.Helpers
         }
 
         /// <summary>
+        /// Has the server send a code to the email; resultData is that code.
+        /// </summary>
+        public static RepData SendCertNum(string email)
+        {
+            return Post("sendCertNum", new { email });
+        }
+
+        /// <summary>
         /// Returns the object holding di_terms and di_personal_information.
         /// </summary>
         public static JObject GerTerm()

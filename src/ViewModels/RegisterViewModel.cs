@@ -307,6 +307,9 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
         private ICommand _EmailLostFocusCommand;
         private ICommand _EmailFocusCommand;
         private ICommand _emailConfirmLostFocusCommand;
+        private ICommand _EmailCertSendCommand;
+        private ICommand _EmailCertCheckCommand;
+        private ICommand _CertNumFocusCommand;
         private ICommand _PhoneNumLostFocusCommand;
         private ICommand _PhoneNumFocusCommand;
 
@@ -344,8 +347,11 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
             else
             {
                 // The cast above unboxes resultData, so it must hold a bool. On true the page is
-                // replaced by a fresh SignOKViewModel sharing the same main window model.
-                _mainWindowViewModel.ChangeViewModel(new SignOKViewModel(_mainWindowViewModel));
+                // replaced by a fresh SignOKViewModel sharing the same main window model, showing
+                // the new ID.
+                SignOKViewModel signOKViewModel = new SignOKViewModel(_mainWindowViewModel);
+                signOKViewModel.init(userId);
+                _mainWindowViewModel.ChangeViewModel(signOKViewModel);
             }
         }
 
@@ -474,6 +480,16 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Asks the server to send a code to userEmail and keeps the code of its reply for
+        /// CertNumChecker. A null reply leaves the stored code as it is.
+        /// </summary>
+        public void SendCertNum()
+        {
+            RepData repData = APIHelper.SendCertNum(userEmail);
+            if (repData != null) _serverCertNum = repData.resultData.ToString();
         }
 
         /// <summary>
@@ -833,6 +849,37 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
                 if (_emailConfirmLostFocusCommand == null)
                     _emailConfirmLostFocusCommand = new RelayCommand(param => CertNumChecker());
                 return _emailConfirmLostFocusCommand;
+            }
+        }
+
+        public System.Windows.Input.ICommand EmailCertSendCommand
+        {
+            get
+            {
+                if (_EmailCertSendCommand == null)
+                    _EmailCertSendCommand = new RelayCommand(param => SendCertNum());
+                return _EmailCertSendCommand;
+            }
+        }
+
+        public System.Windows.Input.ICommand EmailCertCheckCommand
+        {
+            get
+            {
+                // Passes "Btn", so this check compares the code and can set _EmailOk.
+                if (_EmailCertCheckCommand == null)
+                    _EmailCertCheckCommand = new RelayCommand(param => CertNumChecker("Btn"));
+                return _EmailCertCheckCommand;
+            }
+        }
+
+        public System.Windows.Input.ICommand CertNumFocusCommand
+        {
+            get
+            {
+                if (_CertNumFocusCommand == null)
+                    _CertNumFocusCommand = new RelayCommand(param => UserInfoFocus("CertNum"));
+                return _CertNumFocusCommand;
             }
         }
 

@@ -2,7 +2,8 @@
  * Stands in for the program's sign-up server, which can't be had here. It listens on loopback and
  * answers APIHelper's JSON posts with {"resultData": ...}: "terms" serves the two term texts from
  * the files in terms/, "checkedId" tells whether an ID is free, and "join" registers an ID unless it
- * is taken. Registered IDs are kept in memory while it runs.
+ * is taken, and "sendCertNum" makes a random code for an email, prints the address and code on
+ * the console in place of a mail service, and returns the code. Registered IDs are kept in memory while it runs.
  */
 using System;
 using System.Collections.Generic;
@@ -19,6 +20,7 @@ namespace ApiServer
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly HashSet<string> _ids = new HashSet<string>();
+        private readonly Random _random = new Random();
 
         /// <param name="prefix">Address to listen on, such as http://127.0.0.1:5080/</param>
         public ApiServer(string prefix)
@@ -85,6 +87,11 @@ namespace ApiServer
                     break;
                 case "join":
                     result = _ids.Add((string)request["id"]);
+                    break;
+                case "sendCertNum":
+                    string code = _random.Next(1000000).ToString("D6");
+                    Console.WriteLine("Code for " + (string)request["email"] + ": " + code);
+                    result = code;
                     break;
                 default:
                     context.Response.StatusCode = 404;
