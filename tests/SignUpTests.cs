@@ -69,6 +69,7 @@ namespace N웹사이트트래픽증가프로그램.Tests
             Assert.Equal("newuser01님", done.userId);
             done.GotoMainCommand.Execute(null);
             Assert.Null(main.CurrentPageViewModel);
+            Assert.Equal("Visible", main.LoginViewVisible);
 
             RegisterViewModel again = new RegisterViewModel(main);
             again.userId = "newuser01";

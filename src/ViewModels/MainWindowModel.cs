@@ -15,7 +15,16 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
             {
                 _currentPageViewModel = value;
                 OnPropertyChanged("CurrentPageViewModel");
+                OnPropertyChanged("LoginViewVisible");
             }
+        }
+
+        /// <summary>
+        /// Visibility of the login view: Visible while no page is current.
+        /// </summary>
+        public string LoginViewVisible
+        {
+            get { return CurrentPageViewModel == null ? "Visible" : "Collapsed"; }
         }
 
         public void ChangeViewModel(IPageViewModel viewModel)
