@@ -1,9 +1,10 @@
 /*
  * Stands in for the program's sign-up server, which can't be had here. It listens on loopback and
  * answers APIHelper's JSON posts with {"resultData": ...}: "terms" serves the two term texts from
- * the files in terms/, "checkedId" tells whether an ID is free, and "join" registers an ID unless it
- * is taken, and "sendCertNum" makes a random code for an email, prints the address and code on
- * the console in place of a mail service, and returns the code. Registered IDs are kept in memory while it runs.
+ * the files in terms/, "checkedId" tells whether an ID is free, "join" registers an ID unless it is
+ * taken, and "sendCertNum" makes a random code for an email, prints the address and code on the
+ * console in place of a mail service, and returns the code. Registered IDs are kept in memory
+ * while it runs.
  */
 using System;
 using System.Collections.Generic;
