@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using N웹사이트트래픽증가프로그램.Helpers;
 using N웹사이트트래픽증가프로그램.ViewModels;
 using Xunit;
 using static N웹사이트트래픽증가프로그램.Tests.ApiServerFixture;
@@ -27,19 +26,16 @@ namespace N웹사이트트래픽증가프로그램.Tests
             Assert.IsType<RegisterViewModel>(main.CurrentPageViewModel);
         }
 
+        /// <summary>
+        /// A taken ID is refused at the end of the sign-up test, after its own join.
+        /// </summary>
         [Fact]
-        public void IdCheckButtonAcceptsAFreeIdAndRefusesATakenOne()
+        public void IdCheckButtonAcceptsAFreeId()
         {
             RegisterViewModel form = new RegisterViewModel(new MainWindowModel());
             form.userId = "freeid01";
             form.IdAlreadyCheckCommand.Execute(null);
             Assert.True(Flag(form, "_IdOk"));
-
-            APIHelper.ConfirmJoin("takenid01", "abcd1234", "abcd1234", "홍길동", "01012345678", "taken@example.com");
-            RegisterViewModel other = new RegisterViewModel(new MainWindowModel());
-            other.userId = "takenid01";
-            other.IdAlreadyCheckCommand.Execute(null);
-            Assert.False(Flag(other, "_IdOk"));
         }
 
         [Fact]
