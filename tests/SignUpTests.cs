@@ -30,12 +30,15 @@ namespace N웹사이트트래픽증가프로그램.Tests
         /// A taken ID is refused at the end of the sign-up test, after its own join.
         /// </summary>
         [Fact]
-        public void IdCheckButtonAcceptsAFreeId()
+        public void IdCheckButtonAcceptsAFreeIdUntilTheIdIsEdited()
         {
             RegisterViewModel form = new RegisterViewModel(new MainWindowModel());
             form.userId = "freeid01";
             form.IdAlreadyCheckCommand.Execute(null);
             Assert.True(Flag(form, "_IdOk"));
+            form.userId = "freeid02";
+            form.IdLostFocusCommand.Execute(null);
+            Assert.False(Flag(form, "_IdOk"));
         }
 
         [Fact]
@@ -67,10 +70,13 @@ namespace N웹사이트트래픽증가프로그램.Tests
             Assert.Null(main.CurrentPageViewModel);
             Assert.Equal("Visible", main.LoginViewVisible);
 
-            RegisterViewModel again = new RegisterViewModel(main);
-            again.userId = "newuser01";
-            again.IdAlreadyCheckCommand.Execute(null);
-            Assert.False(Flag(again, "_IdOk"));
+            // The ID that passed its check is taken now: checking it again refuses it and says so.
+            form.IdAlreadyCheckCommand.Execute(null);
+            Assert.False(Flag(form, "_IdOk"));
+            Assert.Equal("이미 사용 중인 아이디입니다.", form.idCheckMsg);
+            Assert.Equal("Visible", form.idAlreadyCheckMsgVisible);
+            form.userEmail = "other@example.com";
+            Assert.False(Flag(form, "_EmailOk"));
         }
 
         [Fact]

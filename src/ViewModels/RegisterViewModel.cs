@@ -55,6 +55,7 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
             get { return _userId; }
             set
             {
+                if (_userId != value) _IdOk = false;
                 _userId = value;
                 OnPropertyChanged("userId");
             }
@@ -147,6 +148,7 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
             get { return _userEmail; }
             set
             {
+                if (_userEmail != value) _EmailOk = false;
                 _userEmail = value;
                 OnPropertyChanged("userEmail");
             }
@@ -336,11 +338,16 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
             RepData repData = APIHelper.ConfirmJoin(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail);
 
             //0. 외부 환경으로 인한 네트워크등 문제 실패
-            if (repData == null) return;
+            if (repData == null)
+            {
+                Module_Main.ShowMessageBox(null, "서버에 연결할 수 없습니다.");
+                return;
+            }
 
             //1. 회원가입 실패(실패사유)
             if ((bool)repData.resultData == false)
             {
+                Module_Main.ShowMessageBox(null, "회원가입에 실패했습니다.");
             }
 
             //2. 회원가입 성공
@@ -356,8 +363,9 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
         }
 
         /// <summary>
-        /// Ok flags read by AllChecker. Each is written only by its own checker, so a field counts
-        /// as valid only if its checker passed the last time it ran.
+        /// Ok flags read by AllChecker. Each is set only by its own checker, and editing the ID or
+        /// email clears its flag, so a field counts as valid only if its checker passed on its
+        /// current value.
         /// </summary>
         bool _PhoneNumOk = false;
         bool _EmailOk = false;
@@ -471,6 +479,7 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
                     {
                         emailCheckMsg = "인증 번호가 일치하지 않습니다.";
                         emailCheckMsgVisible = "Visible";
+                        _EmailOk = false;
                     }
                     else
                     {
@@ -493,8 +502,8 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
         }
 
         /// <summary>
-        /// Restores the email placeholder when the box is left empty. It never changes _EmailOk;
-        /// only CertNumChecker sets that flag.
+        /// Restores the email placeholder when the box is left empty. Only CertNumChecker sets
+        /// _EmailOk; a changed email clears it.
         /// </summary>
         public void EmailChecker()
         {
@@ -586,11 +595,16 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
                     // server before continuing.
                     RepData repData = APIHelper.CheckedID(userId);
 
-                    // A null reply or a false result returns without touching _IdOk, leaving it at
-                    // its previous value.
+                    // A null reply or a false result clears _IdOk; only a taken ID gets a message.
                     if (repData == null || (bool)repData.resultData == false)
                     {
                         //계정 중복일경우 - 중복으로 실패
+                        _IdOk = false;
+                        if (repData != null)
+                        {
+                            idCheckMsg = "이미 사용 중인 아이디입니다.";
+                            idAlreadyCheckMsgVisible = "Visible";
+                        }
                         return;
                     }
                     _IdOk = true;

@@ -1,6 +1,6 @@
 /*
  * Code-behind that lets the keyword list clear its selection on clicks. Clicking empty space, or
- * clicking while a stored selection matches the current one, sets SelectedItem to null. The
+ * clicking the selected row again, sets SelectedItem to null. The
  * handlers are attached on Loaded and share _previouslySelectedItem, which SelectionChanged keeps
  * equal to the current selection.
  */
@@ -52,7 +52,7 @@ namespace N웹사이트트래픽증가프로그램.Views
             else
             {
                 // 이미 선택된 아이템을 다시 클릭한 경우
-                if (_previouslySelectedItem != null && _previouslySelectedItem == KeywordListView.SelectedItem)
+                if (_previouslySelectedItem != null && item.IsSelected)
                 {
                     KeywordListView.SelectedItem = null;
                     _previouslySelectedItem = null; // 선택 해제 후 초기화
