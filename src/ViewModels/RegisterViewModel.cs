@@ -619,7 +619,7 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
             // Returns true when the text contains at least one Latin letter or at least one digit
             // anywhere in it. For example, "가나다1" gives true and "가나다" gives false. It does not
             // require the whole text to be letters and digits.
-            bool isKorean = true;
+            bool hasEnglishOrNumber = true;
             Regex engPattern = new Regex(@"[a-zA-Z]");
             bool isEng = engPattern.IsMatch(letter);
             Regex numPattern = new Regex(@"[0-9]");
@@ -627,10 +627,10 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
 
             if (!isEng && !isNumber)
             {
-                isKorean = false;
+                hasEnglishOrNumber = false;
             }
 
-            return isKorean;
+            return hasEnglishOrNumber;
         }
 
         /// <summary>
