@@ -43,7 +43,7 @@ namespace N웹사이트트래픽증가프로그램.Helpers
         /// <summary>
         /// Returns the object holding di_terms and di_personal_information.
         /// </summary>
-        public static JObject GerTerm()
+        public static JObject GetTerm()
         {
             RepData repData = Post("terms", new { });
             return repData == null ? null : repData.resultData as JObject;

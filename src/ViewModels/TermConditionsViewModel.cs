@@ -101,7 +101,7 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
 
             // Fetched during construction. On null the message is shown, both texts stay empty and
             // the page is still usable.
-            var jsonObject = APIHelper.GerTerm();
+            var jsonObject = APIHelper.GetTerm();
             if (jsonObject == null)
             {
                 Module_Main.ShowMessageBox("", "약관 내용을 불러올 수 없습니다.\r\n인터넷 환경 확인 후, 재시도 해주세요.");
