@@ -388,44 +388,36 @@ namespace N웹사이트트래픽증가프로그램.ViewModels
         /// </summary>
         public bool AllChecker()
         {
-            string CheckMessaage = string.Empty;
-
             if (!_IdOk)
             {
-                CheckMessaage = "ID 중복확인 해주세요.";
-                Module_Main.ShowMessageBox(null, CheckMessaage);
+                Module_Main.ShowMessageBox(null, "ID 중복확인 해주세요.");
                 return false;
             }
             else if (!_PwdOk)
             {
-                CheckMessaage = "양식에 따라 비밀번호를 입력해 주세요.";
-                Module_Main.ShowMessageBox(null, CheckMessaage);
+                Module_Main.ShowMessageBox(null, "양식에 따라 비밀번호를 입력해 주세요.");
                 return false;
 
             }
             else if (!_PwdConfirmOk)
             {
-                CheckMessaage = "비밀번호와 비밀번호 확인이 일치하지 않습니다.";
-                Module_Main.ShowMessageBox(null, CheckMessaage);
+                Module_Main.ShowMessageBox(null, "비밀번호와 비밀번호 확인이 일치하지 않습니다.");
                 return false;
             }
             else if (!_NameOk)
             {
-                CheckMessaage = "이름을 입력해주세요.";
-                Module_Main.ShowMessageBox(null, CheckMessaage);
+                Module_Main.ShowMessageBox(null, "이름을 입력해주세요.");
                 return false;
 
             }
             else if (!_EmailOk)
             {
-                CheckMessaage = "이메일을 인증해 주세요.";
-                Module_Main.ShowMessageBox(null, CheckMessaage);
+                Module_Main.ShowMessageBox(null, "이메일을 인증해 주세요.");
                 return false;
             }
             else if (!_PhoneNumOk)
             {
-                CheckMessaage = "휴대폰 번호를 정확하게 입력해 주세요.";
-                Module_Main.ShowMessageBox(null, CheckMessaage);
+                Module_Main.ShowMessageBox(null, "휴대폰 번호를 정확하게 입력해 주세요.");
                 return false;
             }
 
